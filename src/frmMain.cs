@@ -213,7 +213,8 @@ namespace calsaVex
 			}
 
 			// determine the number of points in the file
-			done = false;
+			// A file with no line after the header (empty, header only or unreadable) has no rows.
+			done = Information.UBound(lines, 1) < 1;
 			// Data starts at line 1. Scanning stops at the first row whose first field is not a
 			// number, or whose field count is less than the header's.
 			i = 1L;
@@ -230,9 +231,9 @@ namespace calsaVex
 					ProjectData.SetProjectError(localException1);
 					//This prevents a hang up on empty lines at the end of files
 					done = true;
-					// The line array is cut to i-1 entries. This drops the row that failed to
-					// parse and everything after it.
-					lines = (string[])Utils.CopyArray((Array)lines, new string[(int)(i - 2L) + 1]);
+					// The line array is cut to i entries, the header and rows 1 to i-1. This drops
+					// the row that failed to parse and everything after it.
+					lines = (string[])Utils.CopyArray((Array)lines, new string[(int)(i - 1L) + 1]);
 					ProjectData.ClearProjectError();
 				}
 
@@ -240,7 +241,7 @@ namespace calsaVex
 				if (Information.UBound(words, 1) < (columns - 1))
 				{
 					done = true;
-					lines = (string[])Utils.CopyArray((Array)lines, new string[(int)(i - 2L) + 1]);
+					lines = (string[])Utils.CopyArray((Array)lines, new string[(int)(i - 1L) + 1]);
 				}
 				else
 				{
@@ -686,7 +687,7 @@ namespace calsaVex
 					{
 
 						//boot up a new plot window
-						if (windowIndex == 0)
+						if (frmGlobal.myPlot == null)
 						{
 							frmGlobal.myPlot = new frmPlot[1];
 						}
@@ -694,7 +695,7 @@ namespace calsaVex
 						{
 							// CopyArray keeps the existing figures while the array grows to hold
 							// windowIndex.
-							frmGlobal.myPlot = (frmPlot[])Utils.CopyArray((Array)frmGlobal.myPlot, new frmPlot[(windowIndex + 1)]);
+							frmGlobal.myPlot = (frmPlot[])Utils.CopyArray((Array)frmGlobal.myPlot, new frmPlot[(Math.Max(windowIndex, Information.UBound(frmGlobal.myPlot, 1)) + 1)]);
 						}
 
 						// open the new form
@@ -808,13 +809,13 @@ namespace calsaVex
 				else
 				{
 					//boot up a new plot window
-					if (windowIndex == 0)
+					if (frmGlobal.myPlot == null)
 					{
 						frmGlobal.myPlot = new frmPlot[1];
 					}
 					else
 					{
-						frmGlobal.myPlot = (frmPlot[])Utils.CopyArray((Array)frmGlobal.myPlot, new frmPlot[(windowIndex + 1)]);
+						frmGlobal.myPlot = (frmPlot[])Utils.CopyArray((Array)frmGlobal.myPlot, new frmPlot[(Math.Max(windowIndex, Information.UBound(frmGlobal.myPlot, 1)) + 1)]);
 					}
 
 					// open the new form
@@ -949,13 +950,13 @@ namespace calsaVex
 				{
 
 					//boot up a new plot window
-					if (windowIndex == 0)
+					if (frmGlobal.myPlot == null)
 					{
 						frmGlobal.myPlot = new frmPlot[1];
 					}
 					else
 					{
-						frmGlobal.myPlot = (frmPlot[])Utils.CopyArray((Array)frmGlobal.myPlot, new frmPlot[(windowIndex + 1)]);
+						frmGlobal.myPlot = (frmPlot[])Utils.CopyArray((Array)frmGlobal.myPlot, new frmPlot[(Math.Max(windowIndex, Information.UBound(frmGlobal.myPlot, 1)) + 1)]);
 					}
 
 					// open the new form
@@ -1073,13 +1074,13 @@ namespace calsaVex
 				{
 
 					//boot up a new plot window
-					if (windowIndex == 0)
+					if (frmGlobal.myPlot == null)
 					{
 						frmGlobal.myPlot = new frmPlot[1];
 					}
 					else
 					{
-						frmGlobal.myPlot = (frmPlot[])Utils.CopyArray((Array)frmGlobal.myPlot, new frmPlot[(windowIndex + 1)]);
+						frmGlobal.myPlot = (frmPlot[])Utils.CopyArray((Array)frmGlobal.myPlot, new frmPlot[(Math.Max(windowIndex, Information.UBound(frmGlobal.myPlot, 1)) + 1)]);
 					}
 
 					// open the new form

@@ -1,0 +1,84 @@
+using System;
+using System.Drawing;
+using System.Drawing.Printing;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using calsaVex.My;
+using Xunit;
+
+namespace calsaVex.Tests
+{
+	public class SetupTests : ProgramTest
+	{
+		[Fact]
+		public void AChangedColourReachesANewFigureAndDefaultsPutThePaletteBack()
+		{
+			main.menuColors.PerformClick();
+			frmColors colors = MyProject.Forms.frmColors;
+			Panel background = colors.Controls.OfType<Panel>().Single(p => (int)p.Tag == 2);
+			Answering(() => typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(background, new object[] { EventArgs.Empty }), f =>
+			{
+				main.ColorDialog1.Color = Color.Yellow;
+				f.Controls.OfType<Button>().Single(b => b.Text == "OK").PerformClick();
+			});
+			Assert.Equal(Color.Yellow.ToArgb(), background.BackColor.ToArgb());
+
+			Load("t,a\r\n0,1\r\n1,2\r\n");
+			Select(1);
+			main.menuSinglePlot.PerformClick();
+			Assert.Equal(Color.Yellow.ToArgb(), frmGlobal.myPlot[0].figure.Axis[0].backColor.ToArgb());
+
+			colors.DefaultsButton.PerformClick();
+			Assert.Equal(Color.White.ToArgb(), frmGlobal.myColors[2].ToArgb());
+			Assert.Equal(Color.White.ToArgb(), background.BackColor.ToArgb());
+		}
+
+		[Fact]
+		public void PageSetupStoresNothingWhenAMarginIsNotANumber()
+		{
+			main.menuPageSetup.PerformClick();
+			frmPageSetup setup = MyProject.Forms.frmPageSetup;
+			setup.chkLandscape.Checked = true;
+			setup.txtTop.Text = "abc";
+			setup.txtLeft.Text = "2";
+			Assert.Equal(new[] { "Margins must be numbers!" }, Answering(() => setup.OKButton.PerformClick()));
+			Assert.Equal(0.5f, frmGlobal.myPrinter.marginTop);
+			Assert.Equal(0.5f, frmGlobal.myPrinter.marginLeft);
+			Assert.False(frmGlobal.myPrinter.landscapeFlag);
+
+			setup.txtTop.Text = "1";
+			setup.OKButton.PerformClick();
+			Assert.Equal(new[] { 1f, 2f }, new[] { frmGlobal.myPrinter.marginTop, frmGlobal.myPrinter.marginLeft });
+			Assert.True(frmGlobal.myPrinter.landscapeFlag);
+			Assert.False(setup.Visible || setup.IsDisposed);
+		}
+
+		[Fact]
+		public void APrintedFigureLiesInsideTheMarginsAndKeepsItsAspect()
+		{
+			Load("t,a\r\n0,1\r\n1,3\r\n2,2\r\n");
+			Select(1);
+			main.menuSinglePlot.PerformClick();
+			frmPlot figure = frmGlobal.myPlot[0];
+			var margins = new Rectangle(50, 60, 750, 900);
+			float aspect = figure.ClientSize.Width / (float)(figure.ClientSize.Height - figure.ToolStrip1.Height);
+
+			foreach (bool keepAspect in new[] { true, false })
+			{
+				frmGlobal.myPrinter.aspectFlag = keepAspect;
+				using (var page = new Bitmap(850, 1100))
+				using (var g = Graphics.FromImage(page))
+				{
+					typeof(PrintDocument).GetMethod("OnPrintPage", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(figure.PrintDocument1, new object[] { new PrintPageEventArgs(g, margins, new Rectangle(0, 0, 850, 1100), new PageSettings()) });
+				}
+				lineType line = figure.figure.Axis[0].lines[0];
+				Assert.True(line.xScreen.Concat(line.yScreen).All(v => v >= 50 && v <= 960));
+				Assert.True(line.xScreen.Max() - line.xScreen.Min() > 400);
+				RectangleF area = figure.drawnArea;
+				Assert.True(margins.Contains(Rectangle.Round(area)));
+				Assert.Equal(keepAspect ? aspect : 750f / 900, area.Width / area.Height, 3);
+			}
+		}
+	}
+}
