@@ -44,8 +44,7 @@ namespace calsaVex
 			//
 			//frmColors
 			//
-			this.AutoScaleDimensions = new System.Drawing.SizeF(6.0F, 13.0F);
-			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
 			this.Controls.Add(this.DefaultsButton);
 			this.ClientSize = new System.Drawing.Size(234, 352);
 			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedToolWindow;

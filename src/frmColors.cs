@@ -67,7 +67,9 @@ namespace calsaVex
 		// while the program runs, closing only hides the window
 		private void frmColors_FormClosing(object sender, FormClosingEventArgs e)
 		{
-			frmGlobal.SaveWindow(this, 2);
+			// a hidden window saved its record when it was closed
+			if (Visible)
+				frmGlobal.SaveWindow(this, 2, e.CloseReason == CloseReason.MdiFormClosing);
 			if (frmGlobal.overrideDisposeFlag)
 			{
 				e.Cancel = true;

@@ -134,9 +134,9 @@ namespace calsaVex
 		// ****  SaveWindow  ****
 		// a closing window saves its record, bounds only in the Normal state; open tells that it
 		// was open when the program closed
-		public static void SaveWindow(Form window, int i)
+		public static void SaveWindow(Form window, int i, bool open)
 		{
-			saveWindow[i].open = !overrideDisposeFlag;
+			saveWindow[i].open = open;
 			saveWindow[i].windowState = (int)window.WindowState;
 			if (window.WindowState == FormWindowState.Normal)
 			{

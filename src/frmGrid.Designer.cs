@@ -99,8 +99,7 @@ namespace calsaVex
 			//
 			//frmGrid
 			//
-			this.AutoScaleDimensions = new System.Drawing.SizeF(6.0F, 13.0F);
-			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
 			this.ClientSize = new System.Drawing.Size(330, 400);
 			this.ControlBox = false;
 			this.Controls.Add(this.grid);

@@ -57,7 +57,8 @@ namespace calsaVex
 
 		private void frmGrid_Disposed(object sender, EventArgs e)
 		{
-			frmGlobal.SaveWindow(this, 1);
+			// the channel list is open until the program closes
+			frmGlobal.SaveWindow(this, 1, true);
 		}
 	}
 }

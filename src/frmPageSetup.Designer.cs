@@ -126,8 +126,7 @@ namespace calsaVex
 			//
 			//frmPageSetup
 			//
-			this.AutoScaleDimensions = new System.Drawing.SizeF(6.0F, 13.0F);
-			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
 			this.Controls.Add(this.chkLandscape);
 			this.Controls.Add(this.chkAspect);
 			this.Controls.Add(this.lblTop);

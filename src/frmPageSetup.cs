@@ -51,7 +51,9 @@ namespace calsaVex
 		// while the program runs, closing only hides the window
 		private void frmPageSetup_FormClosing(object sender, FormClosingEventArgs e)
 		{
-			frmGlobal.SaveWindow(this, 3);
+			// a hidden window saved its record when it was closed
+			if (Visible)
+				frmGlobal.SaveWindow(this, 3, e.CloseReason == CloseReason.MdiFormClosing);
 			if (frmGlobal.overrideDisposeFlag)
 			{
 				e.Cancel = true;

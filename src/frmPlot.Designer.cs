@@ -100,8 +100,7 @@ namespace calsaVex
 			//
 			//frmPlot
 			//
-			this.AutoScaleDimensions = new System.Drawing.SizeF(6.0F, 13.0F);
-			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
 			this.ClientSize = new System.Drawing.Size(584, 381);
 			this.Controls.Add(this.ToolStrip1);
 			this.Name = "frmPlot";

@@ -82,7 +82,8 @@ namespace calsaVex
 
 		private void frmPlot_Disposed(object sender, EventArgs e)
 		{
-			frmGlobal.SaveWindow(this, frmGlobal.FIGURE_WINDOW + windowIndex);
+			// a figure disposed while the program closes was open at its end
+			frmGlobal.SaveWindow(this, frmGlobal.FIGURE_WINDOW + windowIndex, !frmGlobal.overrideDisposeFlag);
 			activeFlag = false;
 		}
 
@@ -195,7 +196,7 @@ namespace calsaVex
 				g.DrawString(axis.fileName, labelFont, textBrush, plot.Right - g.MeasureString(axis.fileName, labelFont).Width, rect.Top + 2);
 
 				// the lines, from xStartIndex to xEndIndex
-				g.SetClip(plot);
+				g.SetClip(RectangleF.Inflate(plot, 1, 1));
 				for (k = 0; k < axis.lines.Length; k++)
 				{
 					ref lineType line = ref axis.lines[k];
@@ -229,8 +230,12 @@ namespace calsaVex
 						g.DrawLine(cursorPen, px, plot.Top, px, plot.Bottom);
 						for (k = 0; k < axis.lines.Length; k++)
 						{
-							if (axis.cursor[c].validData[k])
-								g.DrawString(axis.cursor[c].xData[k].ToString(axis.lines[k].xFormat) + ", " + axis.cursor[c].yData[k].ToString(axis.lines[k].yFormat), tickFont, cursorBrush, px + 2, plot.Top + 2 + (c * axis.lines.Length + k) * tickHeight);
+							if (!axis.cursor[c].validData[k])
+								continue;
+							// the values stand right of the cursor, or left of it near the right edge
+							string values = axis.cursor[c].xData[k].ToString(axis.lines[k].xFormat) + ", " + axis.cursor[c].yData[k].ToString(axis.lines[k].yFormat);
+							float w = g.MeasureString(values, tickFont).Width;
+							g.DrawString(values, tickFont, cursorBrush, px + 2 + w > plot.Right ? px - 2 - w : px + 2, plot.Top + 2 + (c * axis.lines.Length + k) * tickHeight);
 						}
 					}
 				}
@@ -530,6 +535,10 @@ namespace calsaVex
 		{
 			RectangleF area = e.MarginBounds;
 
+			// Mono gives a landscape page portrait bounds, and margin bounds with the left and
+			// right margins taken off the height: the page is turned here
+			if (frmGlobal.myPrinter.landscapeFlag && e.PageBounds.Width < e.PageBounds.Height)
+				area = new RectangleF(area.Left, area.Top, e.PageBounds.Height - (frmGlobal.myPrinter.marginLeft + frmGlobal.myPrinter.marginRight) * 100, e.PageBounds.Width - (frmGlobal.myPrinter.marginTop + frmGlobal.myPrinter.marginBottom) * 100);
 			if (frmGlobal.myPrinter.aspectFlag)
 			{
 				float aspect = ClientSize.Width / (float)(ClientSize.Height - ToolStrip1.Height);
@@ -538,6 +547,10 @@ namespace calsaVex
 				else
 					area = new RectangleF(area.Left, area.Top + (area.Height - area.Width / aspect) / 2, area.Width, area.Width / aspect);
 			}
+			// Mono's printer places text in points but lines in hundredths of an inch: drawing in
+			// points, scaled to hundredths of an inch, puts both in the same place
+			e.Graphics.PageUnit = GraphicsUnit.Point;
+			e.Graphics.ScaleTransform(0.72f, 0.72f);
 			DrawFigure(e.Graphics, area);
 			e.HasMorePages = false;
 		}

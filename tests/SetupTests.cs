@@ -61,23 +61,28 @@ namespace calsaVex.Tests
 			Select(1);
 			main.menuSinglePlot.PerformClick();
 			frmPlot figure = frmGlobal.myPlot[0];
-			var margins = new Rectangle(50, 60, 750, 900);
 			float aspect = figure.ClientSize.Width / (float)(figure.ClientSize.Height - figure.ToolStrip1.Height);
+			frmGlobal.myPrinter.marginLeft = 1.25f;
 
+			// portrait with and without the aspect; landscape as Mono lays it out, on portrait bounds
+			foreach (bool landscape in new[] { false, true })
 			foreach (bool keepAspect in new[] { true, false })
 			{
 				frmGlobal.myPrinter.aspectFlag = keepAspect;
+				frmGlobal.myPrinter.landscapeFlag = landscape;
+				var inside = landscape ? new Rectangle(125, 50, 925, 750) : new Rectangle(125, 50, 675, 1000);
 				using (var page = new Bitmap(850, 1100))
 				using (var g = Graphics.FromImage(page))
 				{
-					typeof(PrintDocument).GetMethod("OnPrintPage", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(figure.PrintDocument1, new object[] { new PrintPageEventArgs(g, margins, new Rectangle(0, 0, 850, 1100), new PageSettings()) });
+					typeof(PrintDocument).GetMethod("OnPrintPage", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(figure.PrintDocument1, new object[] { new PrintPageEventArgs(g, landscape ? new Rectangle(125, 50, 1000, 675) : inside, new Rectangle(0, 0, 850, 1100), new PageSettings()) });
 				}
 				lineType line = figure.figure.Axis[0].lines[0];
-				Assert.True(line.xScreen.Concat(line.yScreen).All(v => v >= 50 && v <= 960));
 				Assert.True(line.xScreen.Max() - line.xScreen.Min() > 400);
+				Assert.All(line.xScreen, x => Assert.InRange(x, inside.Left, inside.Right));
+				Assert.All(line.yScreen, y => Assert.InRange(y, inside.Top, inside.Bottom));
 				RectangleF area = figure.drawnArea;
-				Assert.True(margins.Contains(Rectangle.Round(area)));
-				Assert.Equal(keepAspect ? aspect : 750f / 900, area.Width / area.Height, 3);
+				Assert.True(inside.Contains(Rectangle.Round(area)));
+				Assert.Equal(keepAspect ? aspect : inside.Width / (float)inside.Height, area.Width / area.Height, 3);
 			}
 		}
 	}
