@@ -64,17 +64,9 @@ namespace calsaVex
 			ShowColors();
 		}
 
-		// while the program runs, closing only hides the window
 		private void frmColors_FormClosing(object sender, FormClosingEventArgs e)
 		{
-			// a hidden window saved its record when it was closed
-			if (Visible)
-				frmGlobal.SaveWindow(this, 2, e.CloseReason == CloseReason.MdiFormClosing);
-			if (frmGlobal.overrideDisposeFlag)
-			{
-				e.Cancel = true;
-				Hide();
-			}
+			frmGlobal.CloseToolWindow(this, 2, e);
 		}
 	}
 }

@@ -131,6 +131,20 @@ namespace calsaVex
 			window.WindowState = (FormWindowState)saveWindow[i].windowState;
 		}
 
+		// ****  CloseToolWindow  ****
+		// while the program runs, closing a tool window only hides it; a hidden window saved its
+		// record when it was closed
+		public static void CloseToolWindow(Form window, int i, FormClosingEventArgs e)
+		{
+			if (window.Visible)
+				SaveWindow(window, i, e.CloseReason == CloseReason.MdiFormClosing);
+			if (overrideDisposeFlag)
+			{
+				e.Cancel = true;
+				window.Hide();
+			}
+		}
+
 		// ****  SaveWindow  ****
 		// a closing window saves its record, bounds only in the Normal state; open tells that it
 		// was open when the program closed

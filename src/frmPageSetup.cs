@@ -48,17 +48,9 @@ namespace calsaVex
 			Close();
 		}
 
-		// while the program runs, closing only hides the window
 		private void frmPageSetup_FormClosing(object sender, FormClosingEventArgs e)
 		{
-			// a hidden window saved its record when it was closed
-			if (Visible)
-				frmGlobal.SaveWindow(this, 3, e.CloseReason == CloseReason.MdiFormClosing);
-			if (frmGlobal.overrideDisposeFlag)
-			{
-				e.Cancel = true;
-				Hide();
-			}
+			frmGlobal.CloseToolWindow(this, 3, e);
 		}
 	}
 }

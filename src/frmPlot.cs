@@ -378,88 +378,80 @@ namespace calsaVex
 		}
 
 		// ****************************  Zoom and Pan  ****************************
+		delegate void LineAction(ref lineType line);
+
+		// ****  ForEachLine  ****
+		void ForEachLine(LineAction action)
+		{
+			int k;
+
+			foreach (axisType axis in figure.Axis)
+			{
+				for (k = 0; k < axis.lines.Length; k++)
+					action(ref axis.lines[k]);
+			}
+		}
+
 		// ****  ShowRange  ****
 		// each line shows its points from lo to hi
 		public void ShowRange(double lo, double hi)
 		{
-			long i;
-
-			foreach (axisType axis in figure.Axis)
+			ForEachLine((ref lineType line) =>
 			{
-				for (int k = 0; k < axis.lines.Length; k++)
+				line.xStartIndex = line.xData.Length;
+				line.xEndIndex = -1;
+				for (long i = line.xData.Length - 1; i >= 0; i--)
 				{
-					ref lineType line = ref axis.lines[k];
-					line.xStartIndex = line.xData.Length;
-					line.xEndIndex = -1;
-					for (i = line.xData.Length - 1; i >= 0; i--)
+					if (line.xData[i] >= lo && line.xData[i] <= hi)
 					{
-						if (line.xData[i] >= lo && line.xData[i] <= hi)
-						{
-							line.xStartIndex = i;
-							line.xEndIndex = Math.Max(line.xEndIndex, i);
-						}
+						line.xStartIndex = i;
+						line.xEndIndex = Math.Max(line.xEndIndex, i);
 					}
 				}
-			}
+			});
 		}
 
 		// ****  ZoomTo  ****
 		// keeps the range shown for Previous (five at most), then shows lo to hi
 		public void ZoomTo(double lo, double hi)
 		{
-			int p;
-
-			foreach (axisType axis in figure.Axis)
+			ForEachLine((ref lineType line) =>
 			{
-				for (int k = 0; k < axis.lines.Length; k++)
+				if (line.zoomPreviousIndex == 5)
 				{
-					ref lineType line = ref axis.lines[k];
-					if (line.zoomPreviousIndex == 5)
-					{
-						for (p = 0; p <= 3; p++)
-						{
-							line.xStartIndexPrevious[p] = line.xStartIndexPrevious[p + 1];
-							line.xEndIndexPrevious[p] = line.xEndIndexPrevious[p + 1];
-						}
-						line.zoomPreviousIndex = 4;
-					}
-					line.xStartIndexPrevious[line.zoomPreviousIndex] = line.xStartIndex;
-					line.xEndIndexPrevious[line.zoomPreviousIndex] = line.xEndIndex;
-					line.zoomPreviousIndex += 1;
+					Array.Copy(line.xStartIndexPrevious, 1, line.xStartIndexPrevious, 0, 4);
+					Array.Copy(line.xEndIndexPrevious, 1, line.xEndIndexPrevious, 0, 4);
+					line.zoomPreviousIndex = 4;
 				}
-			}
+				line.xStartIndexPrevious[line.zoomPreviousIndex] = line.xStartIndex;
+				line.xEndIndexPrevious[line.zoomPreviousIndex] = line.xEndIndex;
+				line.zoomPreviousIndex += 1;
+			});
 			ShowRange(lo, hi);
 		}
 
 		// ****  PreviousZoom  ****
 		public void PreviousZoom()
 		{
-			foreach (axisType axis in figure.Axis)
+			ForEachLine((ref lineType line) =>
 			{
-				for (int k = 0; k < axis.lines.Length; k++)
+				if (line.zoomPreviousIndex > 0)
 				{
-					ref lineType line = ref axis.lines[k];
-					if (line.zoomPreviousIndex > 0)
-					{
-						line.zoomPreviousIndex -= 1;
-						line.xStartIndex = line.xStartIndexPrevious[line.zoomPreviousIndex];
-						line.xEndIndex = line.xEndIndexPrevious[line.zoomPreviousIndex];
-					}
+					line.zoomPreviousIndex -= 1;
+					line.xStartIndex = line.xStartIndexPrevious[line.zoomPreviousIndex];
+					line.xEndIndex = line.xEndIndexPrevious[line.zoomPreviousIndex];
 				}
-			}
+			});
 		}
 
 		// ****  FullRange  ****
 		public void FullRange()
 		{
-			foreach (axisType axis in figure.Axis)
+			ForEachLine((ref lineType line) =>
 			{
-				for (int k = 0; k < axis.lines.Length; k++)
-				{
-					axis.lines[k].xStartIndex = 0;
-					axis.lines[k].xEndIndex = axis.lines[k].xData.Length - 1;
-				}
-			}
+				line.xStartIndex = 0;
+				line.xEndIndex = line.xData.Length - 1;
+			});
 		}
 
 		private void ZoomButton_Click(object sender, EventArgs e)
