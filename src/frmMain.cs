@@ -1001,6 +1001,7 @@ namespace calsaVex
 
 							currentFigure.figure.Axis[workingAxis].lines[workingLine].xlabel = frmGlobal.rawData[(int)tmpIndex].name[(int)tmpIndex2];
 							currentFigure.figure.Axis[workingAxis].lines[workingLine].xFormat = frmGlobal.rawData[(int)tmpIndex].format[(int)tmpIndex2];
+							currentFigure.figure.Axis[workingAxis].lines[workingLine].fileName = frmGlobal.rawData[(int)tmpIndex].fileNameNoPath;
 						}
 						else
 						{

@@ -138,7 +138,8 @@ namespace calsaVex
 					yHi[s] = double.MinValue;
 					DataRange(axis.lines, ownScale ? s : -1, false, true, ref yLo[s], ref yHi[s]);
 					Widen(ref yLo[s], ref yHi[s]);
-					tickWidth[s] = Math.Max(g.MeasureString(yLo[s].ToString(axis.lines[s].yFormat), tickFont).Width, g.MeasureString(yHi[s].ToString(axis.lines[s].yFormat), tickFont).Width) + 4;
+					for (t = 0; t <= 5; t++)
+						tickWidth[s] = Math.Max(tickWidth[s], g.MeasureString((yLo[s] + t * (yHi[s] - yLo[s]) / 5).ToString("0.######"), tickFont).Width + 4);
 				}
 
 				// room for the title above, the Y label and tick values left, the X ticks and label below
@@ -161,7 +162,7 @@ namespace calsaVex
 				{
 					float px = plot.Left + t * plot.Width / 5;
 					float py = plot.Bottom - t * plot.Height / 5;
-					string xText = (xLo + t * (xHi - xLo) / 5).ToString(axis.lines[0].xFormat);
+					string xText = (xLo + t * (xHi - xLo) / 5).ToString("0.######");
 					float w = g.MeasureString(xText, tickFont).Width;
 					g.DrawLine(framePen, px, plot.Bottom, px, plot.Bottom + 4);
 					g.DrawString(xText, tickFont, textBrush, px - w / 2, plot.Bottom + 4);
@@ -169,7 +170,7 @@ namespace calsaVex
 					float right = plot.Left - 4;
 					for (s = 0; s < scales; s++)
 					{
-						string yText = (yLo[s] + t * (yHi[s] - yLo[s]) / 5).ToString(axis.lines[s].yFormat);
+						string yText = (yLo[s] + t * (yHi[s] - yLo[s]) / 5).ToString("0.######");
 						using (var brush = new SolidBrush(ownScale ? axis.lines[s].LineColor : axis.lineColor))
 							g.DrawString(yText, tickFont, brush, right - g.MeasureString(yText, tickFont).Width, py - tickHeight / 2);
 						right -= tickWidth[s];
