@@ -139,7 +139,7 @@ namespace calsaVex
 					DataRange(axis.lines, ownScale ? s : -1, false, true, ref yLo[s], ref yHi[s]);
 					Widen(ref yLo[s], ref yHi[s]);
 					for (t = 0; t <= 5; t++)
-						tickWidth[s] = Math.Max(tickWidth[s], g.MeasureString((yLo[s] + t * (yHi[s] - yLo[s]) / 5).ToString("0.######"), tickFont).Width + 4);
+						tickWidth[s] = Math.Max(tickWidth[s], g.MeasureString(TickText(yLo[s], yHi[s], t), tickFont).Width + 4);
 				}
 
 				// room for the title above, the Y label and tick values left, the X ticks and label below
@@ -162,7 +162,7 @@ namespace calsaVex
 				{
 					float px = plot.Left + t * plot.Width / 5;
 					float py = plot.Bottom - t * plot.Height / 5;
-					string xText = (xLo + t * (xHi - xLo) / 5).ToString("0.######");
+					string xText = TickText(xLo, xHi, t);
 					float w = g.MeasureString(xText, tickFont).Width;
 					g.DrawLine(framePen, px, plot.Bottom, px, plot.Bottom + 4);
 					g.DrawString(xText, tickFont, textBrush, px - w / 2, plot.Bottom + 4);
@@ -170,7 +170,7 @@ namespace calsaVex
 					float right = plot.Left - 4;
 					for (s = 0; s < scales; s++)
 					{
-						string yText = (yLo[s] + t * (yHi[s] - yLo[s]) / 5).ToString("0.######");
+						string yText = TickText(yLo[s], yHi[s], t);
 						using (var brush = new SolidBrush(ownScale ? axis.lines[s].LineColor : axis.lineColor))
 							g.DrawString(yText, tickFont, brush, right - g.MeasureString(yText, tickFont).Width, py - tickHeight / 2);
 						right -= tickWidth[s];
@@ -280,6 +280,13 @@ namespace calsaVex
 				lo -= 1;
 				hi += 1;
 			}
+		}
+
+		// ****  TickText  ****
+		// tick t of five divisions from lo to hi, with up to six decimals and no trailing zeros
+		static string TickText(double lo, double hi, int t)
+		{
+			return (lo + t * (hi - lo) / 5).ToString("0.######");
 		}
 
 		// ****  FigureRange  ****
