@@ -317,22 +317,23 @@ namespace calsaVex
 			// points starts at -1 and goes up once for each stored row, so it ends as the last
 			// valid index. It stays -1 if no row is stored.
 			frmGlobal.rawData[frmGlobal.currentFileIndex].points = -1L;
-			for (j = 0L; j <= points; j++)
+			for (i = 0L; i <= points; i++)
 			{
-				words2 = Strings.Split(lines[(int)j + 1], ",");
-				words1 = Strings.Split(lines[(int)j + 1], ",");
+				words2 = Strings.Split(lines[(int)i + 1], ",");
+				words1 = Strings.Split(lines[(int)i + 1], ",");
 
-				// Only rows with exactly as many fields as the header are stored. Other rows are
-				// skipped but still use up their index j.
+				// Only rows with exactly as many fields as the header are stored, each at the next
+				// index j. Other rows are skipped and use up no index.
 				if (UBound(words2, 1) == lastWord)
 				{
+					j = frmGlobal.rawData[frmGlobal.currentFileIndex].points + 1L;
 					// pick out the specific channels
 					for (column = 0L; column <= columns; column++)
 					{
 						try
 						{
 							frmGlobal.rawData[frmGlobal.currentFileIndex].data[(int)column, (int)j] = Conversions.ToSingle(words2[columnIndex[(int)column]]);
-							// The first row seeds min, max and the display format. The format is
+							// The first stored row seeds min, max and the display format. The format is
 							// chosen from how the number was written in the file, not from its
 							// value.
 							if (j == 0L)

@@ -45,7 +45,8 @@ namespace calsaVex.Tests
 		[InlineData("t,a\r\n0,1\r\n1,2\r\n\r\n")]
 		[InlineData("t,a\r\n0,1\r\n1,2\r\nEnd of data\r\n")]
 		[InlineData("t,a\r\n0,1\r\n1,2\r\n3\r\n4,5\r\n")]
-		public void ALineThatStopsTheScanKeepsEveryRowBeforeIt(string contents)
+		[InlineData("t,a\r\n0,1\r\n0.5,7,8\r\n1,2\r\n")]
+		public void EveryGoodRowUpToALineThatStopsTheScanIsKeptInOrder(string contents)
 		{
 			Assert.True(Load(contents));
 			Assert.Equal(1, frmGlobal.rawData[0].points);
