@@ -113,8 +113,7 @@ namespace calsaVex
 			MoveWindow(calsaVex.My.MyProject.Forms.frmPageSetup, 3);
 			if (myPlot != null)
 			{
-				var loopTo = Information.UBound(myPlot, 1);
-				for (i = 0; i <= loopTo; i++)
+				for (i = 0; i <= Information.UBound(myPlot, 1); i++)
 				{
 					if (myPlot[i].activeFlag)
 						MoveWindow(myPlot[i], FIGURE_WINDOW + i);

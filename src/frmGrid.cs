@@ -30,8 +30,7 @@ namespace calsaVex
 			if (fileIndex == 0)
 				grid.Rows.Clear();
 
-			var loopTo = Information.UBound(frmGlobal.rawData[fileIndex].name, 1);
-			for (column = 0; column <= loopTo; column++)
+			for (column = 0; column <= Information.UBound(frmGlobal.rawData[fileIndex].name, 1); column++)
 			{
 				grid.Rows.Add(frmGlobal.rawData[fileIndex].fileNameNoPath,
 					frmGlobal.rawData[fileIndex].name[column],

@@ -300,8 +300,7 @@ namespace calsaVex
 
 			columnIndex = new int[columns + 1];
 			column = 0L;
-			var loopTo = UBound(words, 1);
-			for (i = 0L; i <= loopTo; i++)
+			for (i = 0L; i <= lastWord; i++)
 			{
 				if (Operators.CompareString(Strings.Trim(words[(int)i]), "", false) != 0)
 				{
@@ -493,8 +492,7 @@ namespace calsaVex
 				SW.Write(menuOverlayFixed.Checked);
 				// The number of colours written depends on the size of myColors. The reader uses
 				// the same bound, so that array must be the same size at write and read.
-				var loopTo1 = Information.UBound(frmGlobal.myColors, 1);
-				for (i = 0; i <= loopTo1; i++)
+				for (i = 0; i <= Information.UBound(frmGlobal.myColors, 1); i++)
 					SW.Write(frmGlobal.myColors[(int)i].ToArgb());
 
 				SW.Write(frmGlobal.myPrinter.landscapeFlag);
@@ -557,8 +555,7 @@ namespace calsaVex
 						menuGridLines.Checked = SW.ReadBoolean();
 						menuAutoRedraw.Checked = SW.ReadBoolean();
 						menuOverlayFixed.Checked = SW.ReadBoolean();
-						var loopTo2 = Information.UBound(frmGlobal.myColors, 1);
-						for (i = 0; i <= loopTo2; i++)
+						for (i = 0; i <= Information.UBound(frmGlobal.myColors, 1); i++)
 							frmGlobal.myColors[(int)i] = Color.FromArgb(SW.ReadInt32());
 
 						frmGlobal.myPrinter.landscapeFlag = SW.ReadBoolean();
@@ -729,8 +726,7 @@ namespace calsaVex
 						currentFigure.figure.Axis[workingAxis].lines[workingLine].xFormat = frmGlobal.rawData[(int)tmpIndex].format[0];
 						currentFigure.figure.Axis[workingAxis].lines[workingLine].yFormat = frmGlobal.rawData[(int)tmpIndex].format[index];
 
-						var loopTo1 = points;
-						for (x = 0L; x <= loopTo1; x++)
+						for (x = 0L; x <= points; x++)
 						{
 							currentFigure.figure.Axis[workingAxis].lines[workingLine].xData[(int)x] = frmGlobal.rawData[(int)tmpIndex].data[0, (int)x];
 							currentFigure.figure.Axis[workingAxis].lines[workingLine].yData[(int)x] = frmGlobal.rawData[(int)tmpIndex].data[index, (int)x];
@@ -858,8 +854,7 @@ namespace calsaVex
 							currentFigure.figure.Axis[workingAxis].lines[workingLine].xStartIndexPrevious = new long[5];
 							currentFigure.figure.Axis[workingAxis].lines[workingLine].zoomPreviousIndex = 0;
 
-							var loopTo1 = dc;
-							for (x = 0L; x <= loopTo1; x++)
+							for (x = 0L; x <= dc; x++)
 							{
 								currentFigure.figure.Axis[workingAxis].lines[workingLine].xData[(int)x] = frmGlobal.rawData[(int)tmpIndex].data[0, (int)x];
 								currentFigure.figure.Axis[workingAxis].lines[workingLine].yData[(int)x] = frmGlobal.rawData[(int)tmpIndex].data[index, (int)x];
@@ -986,16 +981,14 @@ namespace calsaVex
 					currentFigure.figure.Axis[workingAxis].lines[workingLine].xStartIndexPrevious = new long[5];
 					currentFigure.figure.Axis[workingAxis].lines[workingLine].zoomPreviousIndex = 0;
 
-					var loopTo = Information.UBound(sel, 1);
-					for (y = 0L; y <= loopTo; y++)
+					for (y = 0L; y <= Information.UBound(sel, 1); y++)
 					{
 						tmpIndex = Conversions.ToLong(NewLateBinding.LateGet(NewLateBinding.LateGet(calsaVex.My.MyProject.Forms.frmGrid.grid, null, "Item", new object[] { frmGlobal.RAW_INDEX_COLUMN, sel[(int)y] }, null, null, null), null, "value", new object[0], null, null, null));
 						tmpIndex2 = Conversions.ToLong(NewLateBinding.LateGet(NewLateBinding.LateGet(calsaVex.My.MyProject.Forms.frmGrid.grid, null, "Item", new object[] { frmGlobal.COLUMN_INDEX_COLUMN, sel[(int)y] }, null, null, null), null, "value", new object[0], null, null, null));
 						// The first selection becomes X and the second becomes Y.
 						if (y == 0L)
 						{
-							var loopTo2 = points;
-							for (x = 0L; x <= loopTo2; x++)
+							for (x = 0L; x <= points; x++)
 							{
 								currentFigure.figure.Axis[workingAxis].lines[workingLine].xData[(int)x] = frmGlobal.rawData[(int)tmpIndex].data[(int)tmpIndex2, (int)x];
 							}
@@ -1006,8 +999,7 @@ namespace calsaVex
 						}
 						else
 						{
-							var loopTo3 = points;
-							for (x = 0L; x <= loopTo3; x++)
+							for (x = 0L; x <= points; x++)
 							{
 								currentFigure.figure.Axis[workingAxis].lines[workingLine].yData[(int)x] = frmGlobal.rawData[(int)tmpIndex].data[(int)tmpIndex2, (int)x];
 							}
@@ -1117,8 +1109,7 @@ namespace calsaVex
 						currentFigure.figure.Axis[workingAxis].lines[workingLine].xStartIndexPrevious = new long[5];
 						currentFigure.figure.Axis[workingAxis].lines[workingLine].zoomPreviousIndex = 0;
 
-						var loopTo = dc;
-						for (x = 0L; x <= loopTo; x++)
+						for (x = 0L; x <= dc; x++)
 						{
 							currentFigure.figure.Axis[workingAxis].lines[workingLine].xData[(int)x] = frmGlobal.rawData[(int)tmpIndex].data[0, (int)x];
 							currentFigure.figure.Axis[workingAxis].lines[workingLine].yData[(int)x] = frmGlobal.rawData[(int)tmpIndex].data[index, (int)x];
@@ -1192,8 +1183,7 @@ namespace calsaVex
 				// look for old plots that were closed
 				n = -1;
 
-				var loopTo = Information.UBound(frmGlobal.myPlot, 1);
-				for (i = 0; i <= loopTo; i++)
+				for (i = 0; i <= Information.UBound(frmGlobal.myPlot, 1); i++)
 				{
 					// The first inactive slot is reused, so a closed figure's number is given out
 					// again.
@@ -1216,8 +1206,7 @@ namespace calsaVex
 
 			if (frmGlobal.myPlot != null)
 			{
-				var loopTo = Information.UBound(frmGlobal.myPlot, 1);
-				for (i = 0; i <= loopTo; i++)
+				for (i = 0; i <= Information.UBound(frmGlobal.myPlot, 1); i++)
 				{
 					if (frmGlobal.myPlot[(int)i].activeFlag == true)
 					{
@@ -1252,8 +1241,7 @@ namespace calsaVex
 
 			if (frmGlobal.myPlot != null)
 			{
-				var loopTo = Information.UBound(frmGlobal.myPlot, 1);
-				for (i = 0; i <= loopTo; i++)
+				for (i = 0; i <= Information.UBound(frmGlobal.myPlot, 1); i++)
 				{
 					if (frmGlobal.myPlot[(int)i].Visible)
 						frmGlobal.myPlot[(int)i].Refresh();

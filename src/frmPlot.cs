@@ -51,16 +51,14 @@ namespace calsaVex
 			MdiParent = calsaVex.My.MyProject.Forms.frmMain;
 			Text = figure.caption;
 
-			var loopTo = Information.UBound(figure.Axis, 1);
-			for (a = 0; a <= loopTo; a++)
+			for (a = 0; a <= Information.UBound(figure.Axis, 1); a++)
 			{
 				ref axisType axis = ref figure.Axis[a];
 				if (axis.backColor.IsEmpty)
 					axis.backColor = frmGlobal.myColors[2];
 				if (axis.lineColor.IsEmpty)
 					axis.lineColor = frmGlobal.myColors[3];
-				var loopTo1 = Information.UBound(axis.lines, 1);
-				for (k = 0; k <= loopTo1; k++)
+				for (k = 0; k <= Information.UBound(axis.lines, 1); k++)
 				{
 					if (axis.lines[k].LineColor.IsEmpty)
 						axis.lines[k].LineColor = frmGlobal.myColors[4 + k];
@@ -368,8 +366,7 @@ namespace calsaVex
 
 			if (calsaVex.My.MyProject.Forms.frmMain.menuAutoRedraw.Checked && figure.plotType != 2)
 			{
-				var loopTo = Information.UBound(frmGlobal.myPlot, 1);
-				for (i = 0; i <= loopTo; i++)
+				for (i = 0; i <= Information.UBound(frmGlobal.myPlot, 1); i++)
 				{
 					if (frmGlobal.myPlot[i].activeFlag && frmGlobal.myPlot[i].figure.plotType != 2)
 					{
