@@ -28,7 +28,7 @@ namespace calsaVex
 			Debug.Print("calsaVex: Start");
 
 			// set the default font size
-			Font = new Font("Arial", Conversions.ToSingle(frmGlobal.fontSize8), FontStyle.Regular);
+			Font = new Font("Arial", frmGlobal.fontSize8, FontStyle.Regular);
 
 			Graphics g = CreateGraphics();
 			int dpix = (int)System.Math.Round(g.DpiX);
@@ -173,7 +173,7 @@ namespace calsaVex
 			else
 			{
 				// CopyArray keeps the earlier datasets while the array grows by one slot.
-				frmGlobal.rawData = (rawDataType[])Utils.CopyArray((Array)frmGlobal.rawData, new rawDataType[(frmGlobal.currentFileIndex + 1)]);
+				frmGlobal.rawData = (rawDataType[])Utils.CopyArray(frmGlobal.rawData, new rawDataType[(frmGlobal.currentFileIndex + 1)]);
 			}
 
 
@@ -233,7 +233,7 @@ namespace calsaVex
 					done = true;
 					// The line array is cut to i entries, the header and rows 1 to i-1. This drops
 					// the row that failed to parse and everything after it.
-					lines = (string[])Utils.CopyArray((Array)lines, new string[(int)(i - 1L) + 1]);
+					lines = (string[])Utils.CopyArray(lines, new string[(int)(i - 1L) + 1]);
 					ProjectData.ClearProjectError();
 				}
 
@@ -241,7 +241,7 @@ namespace calsaVex
 				if (Information.UBound(words, 1) < (columns - 1))
 				{
 					done = true;
-					lines = (string[])Utils.CopyArray((Array)lines, new string[(int)(i - 1L) + 1]);
+					lines = (string[])Utils.CopyArray(lines, new string[(int)(i - 1L) + 1]);
 				}
 				else
 				{
@@ -291,11 +291,11 @@ namespace calsaVex
 			{
 				// For an appended slot, CopyArray allocates arrays at the new size and keeps any
 				// values already in the slot.
-				frmGlobal.rawData[frmGlobal.currentFileIndex].data = (float[,])Utils.CopyArray((System.Array)frmGlobal.rawData[frmGlobal.currentFileIndex].data, new float[columns + 1, points + 1]);
-				frmGlobal.rawData[frmGlobal.currentFileIndex].name = (string[])Utils.CopyArray((System.Array)frmGlobal.rawData[frmGlobal.currentFileIndex].name, new string[columns + 1]);
-				frmGlobal.rawData[frmGlobal.currentFileIndex].max = (float[])Utils.CopyArray((System.Array)frmGlobal.rawData[frmGlobal.currentFileIndex].max, new float[columns + 1]);
-				frmGlobal.rawData[frmGlobal.currentFileIndex].min = (float[])Utils.CopyArray((System.Array)frmGlobal.rawData[frmGlobal.currentFileIndex].min, new float[columns + 1]);
-				frmGlobal.rawData[frmGlobal.currentFileIndex].format = (string[])Utils.CopyArray((System.Array)frmGlobal.rawData[frmGlobal.currentFileIndex].format, new string[columns + 1]);
+				frmGlobal.rawData[frmGlobal.currentFileIndex].data = (float[,])Utils.CopyArray(frmGlobal.rawData[frmGlobal.currentFileIndex].data, new float[columns + 1, points + 1]);
+				frmGlobal.rawData[frmGlobal.currentFileIndex].name = (string[])Utils.CopyArray(frmGlobal.rawData[frmGlobal.currentFileIndex].name, new string[columns + 1]);
+				frmGlobal.rawData[frmGlobal.currentFileIndex].max = (float[])Utils.CopyArray(frmGlobal.rawData[frmGlobal.currentFileIndex].max, new float[columns + 1]);
+				frmGlobal.rawData[frmGlobal.currentFileIndex].min = (float[])Utils.CopyArray(frmGlobal.rawData[frmGlobal.currentFileIndex].min, new float[columns + 1]);
+				frmGlobal.rawData[frmGlobal.currentFileIndex].format = (string[])Utils.CopyArray(frmGlobal.rawData[frmGlobal.currentFileIndex].format, new string[columns + 1]);
 			}
 
 			columnIndex = new int[columns + 1];
@@ -477,12 +477,12 @@ namespace calsaVex
 				// same count and the same field order.
 				do
 				{
-					SW.Write(frmGlobal.saveWindow[(int)i].windowState);
-					SW.Write(frmGlobal.saveWindow[(int)i].top);
-					SW.Write(frmGlobal.saveWindow[(int)i].left);
-					SW.Write(frmGlobal.saveWindow[(int)i].height);
-					SW.Write(frmGlobal.saveWindow[(int)i].width);
-					SW.Write(frmGlobal.saveWindow[(int)i].open);
+					SW.Write(frmGlobal.saveWindow[i].windowState);
+					SW.Write(frmGlobal.saveWindow[i].top);
+					SW.Write(frmGlobal.saveWindow[i].left);
+					SW.Write(frmGlobal.saveWindow[i].height);
+					SW.Write(frmGlobal.saveWindow[i].width);
+					SW.Write(frmGlobal.saveWindow[i].open);
 					i++;
 				} while (i <= 26);
 
@@ -493,7 +493,7 @@ namespace calsaVex
 				// The number of colours written depends on the size of myColors. The reader uses
 				// the same bound, so that array must be the same size at write and read.
 				for (i = 0; i <= Information.UBound(frmGlobal.myColors, 1); i++)
-					SW.Write(frmGlobal.myColors[(int)i].ToArgb());
+					SW.Write(frmGlobal.myColors[i].ToArgb());
 
 				SW.Write(frmGlobal.myPrinter.landscapeFlag);
 				SW.Write(frmGlobal.myPrinter.aspectFlag);
@@ -509,7 +509,6 @@ namespace calsaVex
 		public void ReadConfigFile()
 		{
 			int i;
-			int n;
 
 
 			// if the globals file exists read it.
@@ -533,12 +532,12 @@ namespace calsaVex
 						i = 0;
 						do
 						{
-							frmGlobal.saveWindow[(int)i].windowState = SW.ReadInt32();
-							frmGlobal.saveWindow[(int)i].top = SW.ReadInt32();
-							frmGlobal.saveWindow[(int)i].left = SW.ReadInt32();
-							frmGlobal.saveWindow[(int)i].height = SW.ReadInt32();
-							frmGlobal.saveWindow[(int)i].width = SW.ReadInt32();
-							frmGlobal.saveWindow[(int)i].open = SW.ReadBoolean();
+							frmGlobal.saveWindow[i].windowState = SW.ReadInt32();
+							frmGlobal.saveWindow[i].top = SW.ReadInt32();
+							frmGlobal.saveWindow[i].left = SW.ReadInt32();
+							frmGlobal.saveWindow[i].height = SW.ReadInt32();
+							frmGlobal.saveWindow[i].width = SW.ReadInt32();
+							frmGlobal.saveWindow[i].open = SW.ReadBoolean();
 							i++;
 						} while (i <= 26);
 
@@ -546,9 +545,8 @@ namespace calsaVex
 						// to FormWindowState on Load.
 						for (i = 0; i <= 26; i++)
 						{
-							n = i;
-							if (!(frmGlobal.saveWindow[(int)n].windowState == (int)FormWindowState.Maximized | frmGlobal.saveWindow[(int)n].windowState == (int)FormWindowState.Minimized | frmGlobal.saveWindow[(int)n].windowState == (int)FormWindowState.Normal))
-								frmGlobal.saveWindow[(int)n].windowState = (int)FormWindowState.Normal;
+							if (!(frmGlobal.saveWindow[i].windowState == (int)FormWindowState.Maximized | frmGlobal.saveWindow[i].windowState == (int)FormWindowState.Minimized | frmGlobal.saveWindow[i].windowState == (int)FormWindowState.Normal))
+								frmGlobal.saveWindow[i].windowState = (int)FormWindowState.Normal;
 						}
 
 						frmGlobal.startUpDirectory = SW.ReadString();
@@ -556,7 +554,7 @@ namespace calsaVex
 						menuAutoRedraw.Checked = SW.ReadBoolean();
 						menuOverlayFixed.Checked = SW.ReadBoolean();
 						for (i = 0; i <= Information.UBound(frmGlobal.myColors, 1); i++)
-							frmGlobal.myColors[(int)i] = Color.FromArgb(SW.ReadInt32());
+							frmGlobal.myColors[i] = Color.FromArgb(SW.ReadInt32());
 
 						frmGlobal.myPrinter.landscapeFlag = SW.ReadBoolean();
 						frmGlobal.myPrinter.aspectFlag = SW.ReadBoolean();
@@ -623,7 +621,7 @@ namespace calsaVex
 		{
 			// save the MDI parent window geometry for next startup
 			frmGlobal.saveWindow[0].open = true;
-			frmGlobal.saveWindow[0].windowState = (byte)WindowState;
+			frmGlobal.saveWindow[0].windowState = (int)WindowState;
 			// Bounds are stored only in the Normal state, so a maximized or minimized window does
 			// not overwrite the normal geometry.
 			if (WindowState == FormWindowState.Normal)
@@ -669,7 +667,7 @@ namespace calsaVex
 				int iteratedTo = Information.UBound(sel, 1);
 				// Single plot opens one figure for each selected channel, always against channel 0
 				// of the same file.
-				for (y = 0L; y <= (long)iteratedTo; y++)
+				for (y = 0L; y <= iteratedTo; y++)
 				{
 					// pick out raw data index and column
 					tmpIndex = Conversions.ToLong(NewLateBinding.LateGet(NewLateBinding.LateGet(calsaVex.My.MyProject.Forms.frmGrid.grid, null, "Item", new object[] { frmGlobal.RAW_INDEX_COLUMN, sel[(int)y] }, null, null, null), null, "value", new object[0], null, null, null));
@@ -693,7 +691,7 @@ namespace calsaVex
 						{
 							// CopyArray keeps the existing figures while the array grows to hold
 							// windowIndex.
-							frmGlobal.myPlot = (frmPlot[])Utils.CopyArray((Array)frmGlobal.myPlot, new frmPlot[(Math.Max(windowIndex, Information.UBound(frmGlobal.myPlot, 1)) + 1)]);
+							frmGlobal.myPlot = (frmPlot[])Utils.CopyArray(frmGlobal.myPlot, new frmPlot[(Math.Max(windowIndex, Information.UBound(frmGlobal.myPlot, 1)) + 1)]);
 						}
 
 						// open the new form
@@ -812,7 +810,7 @@ namespace calsaVex
 					}
 					else
 					{
-						frmGlobal.myPlot = (frmPlot[])Utils.CopyArray((Array)frmGlobal.myPlot, new frmPlot[(Math.Max(windowIndex, Information.UBound(frmGlobal.myPlot, 1)) + 1)]);
+						frmGlobal.myPlot = (frmPlot[])Utils.CopyArray(frmGlobal.myPlot, new frmPlot[(Math.Max(windowIndex, Information.UBound(frmGlobal.myPlot, 1)) + 1)]);
 					}
 
 					// open the new form
@@ -952,7 +950,7 @@ namespace calsaVex
 					}
 					else
 					{
-						frmGlobal.myPlot = (frmPlot[])Utils.CopyArray((Array)frmGlobal.myPlot, new frmPlot[(Math.Max(windowIndex, Information.UBound(frmGlobal.myPlot, 1)) + 1)]);
+						frmGlobal.myPlot = (frmPlot[])Utils.CopyArray(frmGlobal.myPlot, new frmPlot[(Math.Max(windowIndex, Information.UBound(frmGlobal.myPlot, 1)) + 1)]);
 					}
 
 					// open the new form
@@ -1074,7 +1072,7 @@ namespace calsaVex
 					}
 					else
 					{
-						frmGlobal.myPlot = (frmPlot[])Utils.CopyArray((Array)frmGlobal.myPlot, new frmPlot[(Math.Max(windowIndex, Information.UBound(frmGlobal.myPlot, 1)) + 1)]);
+						frmGlobal.myPlot = (frmPlot[])Utils.CopyArray(frmGlobal.myPlot, new frmPlot[(Math.Max(windowIndex, Information.UBound(frmGlobal.myPlot, 1)) + 1)]);
 					}
 
 					// open the new form
@@ -1187,7 +1185,7 @@ namespace calsaVex
 				{
 					// The first inactive slot is reused, so a closed figure's number is given out
 					// again.
-					if ((frmGlobal.myPlot[(int)i].activeFlag == false) & (n == -1))
+					if ((frmGlobal.myPlot[i].activeFlag == false) & (n == -1))
 						n = i;
 				}
 
@@ -1208,12 +1206,12 @@ namespace calsaVex
 			{
 				for (i = 0; i <= Information.UBound(frmGlobal.myPlot, 1); i++)
 				{
-					if (frmGlobal.myPlot[(int)i].activeFlag == true)
+					if (frmGlobal.myPlot[i].activeFlag == true)
 					{
 						// The slot stays in the array, marked inactive, so GetNextFigureNumber can
 						// reuse it.
-						frmGlobal.myPlot[(int)i].Dispose();
-						frmGlobal.myPlot[(int)i].activeFlag = false;
+						frmGlobal.myPlot[i].Dispose();
+						frmGlobal.myPlot[i].activeFlag = false;
 					}
 				}
 			}
@@ -1223,13 +1221,13 @@ namespace calsaVex
 		{
 			Debug.Print("--------------");
 			Debug.Print(tmpStr);
-			Debug.Print("Window " + Conversions.ToString((int)i));
-			Debug.Print("top = " + Conversions.ToString(frmGlobal.saveWindow[(int)i].top));
-			Debug.Print("left = " + Conversions.ToString(frmGlobal.saveWindow[(int)i].left));
-			Debug.Print("height = " + Conversions.ToString(frmGlobal.saveWindow[(int)i].height));
-			Debug.Print("width = " + Conversions.ToString(frmGlobal.saveWindow[(int)i].width));
-			Debug.Print("open = " + Conversions.ToString(frmGlobal.saveWindow[(int)i].open));
-			Debug.Print("state = " + Conversions.ToString(frmGlobal.saveWindow[(int)i].windowState));
+			Debug.Print("Window " + Conversions.ToString(i));
+			Debug.Print("top = " + Conversions.ToString(frmGlobal.saveWindow[i].top));
+			Debug.Print("left = " + Conversions.ToString(frmGlobal.saveWindow[i].left));
+			Debug.Print("height = " + Conversions.ToString(frmGlobal.saveWindow[i].height));
+			Debug.Print("width = " + Conversions.ToString(frmGlobal.saveWindow[i].width));
+			Debug.Print("open = " + Conversions.ToString(frmGlobal.saveWindow[i].open));
+			Debug.Print("state = " + Conversions.ToString(frmGlobal.saveWindow[i].windowState));
 		}
 
 		private void menuGridLines_Click(object sender, EventArgs e)
@@ -1243,8 +1241,8 @@ namespace calsaVex
 			{
 				for (i = 0; i <= Information.UBound(frmGlobal.myPlot, 1); i++)
 				{
-					if (frmGlobal.myPlot[(int)i].Visible)
-						frmGlobal.myPlot[(int)i].Refresh();
+					if (frmGlobal.myPlot[i].Visible)
+						frmGlobal.myPlot[i].Refresh();
 				}
 			}
 
