@@ -92,7 +92,6 @@ namespace calsaVex
 		private void OpenFile(bool appendFlag)
 		{
 
-			string fileName;
 			int i;
 
 
@@ -109,9 +108,8 @@ namespace calsaVex
 				// i walks SafeFileNames alongside FileNames, so each file gets its own name
 				// without the path.
 				i = 0;
-				foreach (string tmpFileName in openFileDialog1.FileNames)
+				foreach (string fileName in openFileDialog1.FileNames)
 				{
-					fileName = tmpFileName;
 					// The last folder used becomes the starting folder for the next dialog, and it
 					// is saved in the config file.
 					frmGlobal.startUpDirectory = System.IO.Path.GetDirectoryName(fileName);
@@ -136,7 +134,7 @@ namespace calsaVex
 			int points;
 			int columns = default;
 			int lastWord;
-			string[] words, words1, words2;
+			string[] words, words2;
 			string[] lines;
 			int[] columnIndex;
 			bool ok;
@@ -191,11 +189,10 @@ namespace calsaVex
 			catch (System.Exception ex)
 			{
 				ProjectData.SetProjectError(ex);
-				var exc = ex;
 				// If the read fails, one empty line stands in for the file, so the code below
 				// parses nothing.
 				lines = new[] { "" };
-				Interaction.MsgBox(exc.Message, MsgBoxStyle.Critical, frmGlobal.msgBoxTitle);
+				Interaction.MsgBox(ex.Message, MsgBoxStyle.Critical, frmGlobal.msgBoxTitle);
 				ProjectData.ClearProjectError();
 			}
 
@@ -226,9 +223,9 @@ namespace calsaVex
 				{
 					x = Conversions.ToSingle(words[0]);
 				}
-				catch (Exception localException1)
+				catch (Exception ex)
 				{
-					ProjectData.SetProjectError(localException1);
+					ProjectData.SetProjectError(ex);
 					//This prevents a hang up on empty lines at the end of files
 					done = true;
 					// The line array is cut to i entries, the header and rows 1 to i-1. This drops
@@ -319,7 +316,6 @@ namespace calsaVex
 			for (i = 0L; i <= points; i++)
 			{
 				words2 = Strings.Split(lines[(int)i + 1], ",");
-				words1 = Strings.Split(lines[(int)i + 1], ",");
 
 				// Only rows with exactly as many fields as the header are stored, each at the next
 				// index j. Other rows are skipped and use up no index.
@@ -339,7 +335,7 @@ namespace calsaVex
 							{
 								frmGlobal.rawData[frmGlobal.currentFileIndex].min[(int)column] = frmGlobal.rawData[frmGlobal.currentFileIndex].data[(int)column, (int)j];
 								frmGlobal.rawData[frmGlobal.currentFileIndex].max[(int)column] = frmGlobal.rawData[frmGlobal.currentFileIndex].data[(int)column, (int)j];
-								frmGlobal.rawData[frmGlobal.currentFileIndex].format[(int)column] = Conversions.ToString(pickFormat(words1[columnIndex[(int)column]]));
+								frmGlobal.rawData[frmGlobal.currentFileIndex].format[(int)column] = pickFormat(words2[columnIndex[(int)column]]);
 							}
 
 							if (frmGlobal.rawData[frmGlobal.currentFileIndex].max[(int)column] < frmGlobal.rawData[frmGlobal.currentFileIndex].data[(int)column, (int)j])
@@ -389,14 +385,14 @@ namespace calsaVex
 		}
 
 		// *****************************  pickFormat  ***********************
-		private object pickFormat(string numStr)
+		private string pickFormat(string numStr)
 		{
-			string function_format;
+			string format;
 			string stmp;
 			int index;
 			int decPoints;
 
-			function_format = "F0";
+			format = "F0";
 
 			stmp = Strings.Trim(numStr);
 			// InStr is 1-based and returns 0 when there is no '.'. So for "12.345", index is 3 and
@@ -406,7 +402,7 @@ namespace calsaVex
 			decPoints = Strings.Len(stmp) - index;
 			if (index == 0)
 			{
-				function_format = "F0";
+				format = "F0";
 			}
 			else
 			{
@@ -414,50 +410,50 @@ namespace calsaVex
 				{
 					case 0:
 						{
-							function_format = "F0";
+							format = "F0";
 							break;
 						}
 					case 1:
 						{
-							function_format = "F1";
+							format = "F1";
 							break;
 						}
 					case 2:
 						{
-							function_format = "F2";
+							format = "F2";
 							break;
 						}
 					case 3:
 						{
-							function_format = "F3";
+							format = "F3";
 							break;
 						}
 					case 4:
 						{
-							function_format = "F4";
+							format = "F4";
 							break;
 						}
 					case 5:
 						{
-							function_format = "F5";
+							format = "F5";
 							break;
 						}
 					case 6:
 						{
-							function_format = "F6";
+							format = "F6";
 							break;
 						}
 
 					// More than six decimals is capped at F6.
 					default:
 						{
-							function_format = "F6";
+							format = "F6";
 							break;
 						}
 				}
 			}
 
-			return function_format;
+			return format;
 		}
 
 		// ********************  WriteConfigFile  **************************
